@@ -28,7 +28,7 @@ public class DbLogs
 	{
 		try
 		{
-			LiteCollection<LogRecord> logs = _data.GetCollection<LogRecord>("logs-data");
+			ILiteCollection<LogRecord> logs = _data.GetCollection<LogRecord>("logs-data");
 			string msg = string.Empty;
 			string inner = string.Empty;
 			string source = string.Empty;
