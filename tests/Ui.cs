@@ -59,6 +59,8 @@ namespace Tests
 
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
 
+        public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
         /// <summary>
         /// Waits for a message box or dialog with this title, on any thread, and closes it with the
         /// given result; gives the message box's text.
