@@ -11,10 +11,10 @@ public class DbLogs
 	public int AppId { get; set; }
 
 	/// <summary>
-	/// The database opens when the object is built. The relative path resolves against the working
-	/// directory.
+	/// A shared connection: the file is opened for each operation, so the other parts that open it
+	/// can too. The relative path resolves against the working directory.
 	/// </summary>
-	private readonly LiteDatabase _data = new LiteDatabase("_Log-data.db");
+	private readonly LiteDatabase _data = new LiteDatabase("Filename=_Log-data.db;Connection=shared");
 
 	public DbLogs()
 	{
@@ -28,7 +28,7 @@ public class DbLogs
 	{
 		try
 		{
-			ILiteCollection<LogRecord> logs = _data.GetCollection<LogRecord>("logs-data");
+			ILiteCollection<LogRecord> logs = _data.GetCollection<LogRecord>("logs_data");
 			string msg = string.Empty;
 			string inner = string.Empty;
 			string source = string.Empty;
@@ -61,6 +61,9 @@ public class DbLogs
 				AppId = AppId
 			};
 			logs.Insert(record);
+			// A shared connection leaves new pages in "_Log-data-log.db"; this writes them into the
+			// file that GetLogSize measures and LogsControl exports.
+			_data.Checkpoint();
 		}
 		catch
 		{
@@ -69,7 +72,7 @@ public class DbLogs
 
 	public void ClearLogs()
 	{
-		_data.DropCollection("logs-data");
+		_data.DropCollection("logs_data");
 	}
 
 	public long GetLogSize()

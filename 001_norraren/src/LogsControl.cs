@@ -38,9 +38,9 @@ public class LogsControl : UserControl
 				// 9:07 gives "597". A same-named export is overwritten.
 				File.Copy("_Log-data.db", fbd.SelectedPath + "\\EmailExtractor_AppLog" + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + ".Email_Ex_log", overwrite: true);
 			}
-			LiteDatabase lgs = new LiteDatabase("_Log-data.db");
+			LiteDatabase lgs = new LiteDatabase("Filename=_Log-data.db;Connection=shared");
 			// The copy runs first, so the exported file still holds the records.
-			lgs.DropCollection("logs-data");
+			lgs.DropCollection("logs_data");
 			GetLogSize();
 		}
 		catch

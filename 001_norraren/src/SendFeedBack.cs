@@ -49,10 +49,10 @@ namespace norraren
                     buttonSend.Enabled = false;
 
                     // Connect to the local database containing the log records
-                    var data = new LiteDatabase(@"_Log-data.db");
+                    var data = new LiteDatabase(@"Filename=_Log-data.db;Connection=shared");
                     // The relative file name resolves against the process's current directory, not
                     // the executable's folder.
-                    var servers = data.GetCollection<LogRecord>("logs-data");
+                    var servers = data.GetCollection<LogRecord>("logs_data");
 
                     // Get all log records from the database
                     var allRecords = servers.FindAll();
@@ -67,7 +67,7 @@ namespace norraren
                         {
                             // Records are dropped only when the send reported success; otherwise
                             // they stay for the next attempt.
-                            data.DropCollection("logs-data");
+                            data.DropCollection("logs_data");
                         }
                     }
                     // Make pictureBoxloading invisible and enable buttonSend
