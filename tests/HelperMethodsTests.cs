@@ -23,11 +23,11 @@ namespace Tests
         [Fact]
         public void ListViewItemsAreReadOnTheUiThreadFromAWorker()
         {
-            var list = new RadListView();
             var items = new[] { new ListViewDataItem(), new ListViewDataItem { Checked = true }, new ListViewDataItem() };
-            list.Items.AddRange(items);
-            using (var ui = new UiThread(() => { var f = new Form(); f.Controls.Add(list); return f; }))
+            using (var window = Window.Of(() => new RadListView { Name = "list" }))
             {
+                var list = Ui.Run(() => Ui.Find<RadListView>(window.Form, "list"));
+                list.Items.AddRange(items);
                 Assert.True(list.InvokeRequired);
                 var all = _helpers.GetRadListViewItems(list);
                 Assert.Equal(items, all);
@@ -39,11 +39,11 @@ namespace Tests
         [Fact]
         public void InvokeIfRequiredRunsOnTheControlsThreadOrDirectly()
         {
-            using (var ui = new UiThread(() => new Form()))
+            using (var window = new Window(() => new Form()))
             {
                 int ranOn = 0;
-                _helpers.InvokeIfRequired(ui.Form, () => ranOn = Thread.CurrentThread.ManagedThreadId);
-                Assert.Equal(ui.Thread.ManagedThreadId, ranOn);
+                _helpers.InvokeIfRequired(window.Form, () => ranOn = Thread.CurrentThread.ManagedThreadId);
+                Assert.Equal(Ui.Thread.ManagedThreadId, ranOn);
                 _helpers.InvokeIfRequired(new object(), () => ranOn = Thread.CurrentThread.ManagedThreadId);
                 Assert.Equal(Thread.CurrentThread.ManagedThreadId, ranOn);
             }

@@ -5,18 +5,21 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using LiteDB;
+using Newtonsoft.Json;
 using norraren;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>Each test runs in a new, empty working directory, where the log file lives.</summary>
-    public class LogTests : IDisposable
+    public class LogTests : IDisposable, IClassFixture<Portal>
     {
         private readonly string _oldDirectory = Environment.CurrentDirectory;
+        private readonly Portal _portal;
 
-        public LogTests()
+        public LogTests(Portal portal)
         {
+            _portal = portal;
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
         }
 
@@ -67,19 +70,18 @@ namespace Tests
             logs.NewLogRecord(Thrown(new Exception("one")), "A");
             logs.NewLogRecord(Thrown(new Exception("two")), "B");
             var folder = Directory.CreateDirectory("export").FullName;
-            var panel = new LogsControl();
-            using (var ui = new UiThread(() => { var f = new Form(); f.Controls.Add(panel); return f; }))
+            using (var ui = Window.Of(() => new LogsControl()))
             {
-                var label = Ui.Find<Label>(panel, "labelLogSize");
-                Assert.Equal("0 KB", ui.Run(() => label.Text));
+                var label = ui.Find<Label>("labelLogSize");
+                Assert.Equal("0 KB", Ui.Run(() => label.Text));
                 var chosen = Ui.Answer("Browse For Folder", DialogResult.OK, form => Ui.Field<FolderBrowserDialog>(form, "owner").SelectedPath = folder);
-                ui.Run(() => Ui.Click(Ui.Find<Control>(panel, "radButtonClearlog")));
+                ui.Click("radButtonClearlog");
                 await chosen;
 
                 var export = Directory.GetFiles(folder, "EmailExtractor_AppLog*.Email_Ex_log").Single();
                 Assert.Equal(new[] { "one", "two" }, Stored(export).Select(r => r.MessageException));
                 Assert.Empty(Stored());
-                Assert.Equal(SizeLabel(), ui.Run(() => label.Text));
+                Assert.Equal(SizeLabel(), Ui.Run(() => label.Text));
                 Assert.NotEqual("0 KB", SizeLabel());
             }
         }
@@ -87,13 +89,50 @@ namespace Tests
         [Fact]
         public void RefreshLogSizeShowsTheSizeAfterLoggingElsewhere()
         {
-            using (var panel = new LogsControl())
+            using (var ui = Window.Of(() => new LogsControl()))
             {
                 new DbLogs().NewLogRecord(Thrown(new Exception("x")), "C");
-                panel.RefreshLogSize();
-                Assert.Equal(SizeLabel(), Ui.Find<Label>(panel, "labelLogSize").Text);
+                Ui.Run(() => ((LogsControl)ui.Form.Controls[0]).RefreshLogSize());
+                Assert.Equal(SizeLabel(), Ui.Run(() => ui.Find<Label>("labelLogSize").Text));
                 Assert.NotEqual("0 KB", SizeLabel());
             }
+        }
+    
+        private static async Task SendFeedback(string server)
+        {
+            using (var ui = Window.Of(() => new SendFeedBack { LogsServerUrl = server }))
+            {
+                var confirm = Ui.Answer("Thank you for Helping Us!", DialogResult.Yes);
+                ui.Click("buttonSend");
+                await confirm;
+                Assert.Equal("Thank You! Feedback Sent Successfully", await Ui.Answer("Send Feedback", DialogResult.OK));
+            }
+        }
+
+        [Fact]
+        public async Task SendFeedbackPostsTheRecordsAndDropsThem()
+        {
+            var logs = new DbLogs { UserId = 5, AppId = 2 };
+            logs.NewLogRecord(Thrown(new Exception("first", new Exception("cause"))), "F1");
+            logs.NewLogRecord(Thrown(new Exception("second & more")), "F2");
+            var stored = Stored();
+            var before = File.ReadAllLines(_portal.LogsFile).Length;
+
+            await SendFeedback(_portal.Url);
+
+            var received = File.ReadAllLines(_portal.LogsFile).Skip(before).Select(JsonConvert.DeserializeObject<LogRecord>).ToList();
+            Assert.Equal(2, received.Count);
+            Assert.Equal(JsonConvert.SerializeObject(stored), JsonConvert.SerializeObject(received));
+            Assert.Contains(_portal.Lines, l => l == "received 2 log records");
+            Assert.Empty(Stored());
+        }
+
+        [Fact]
+        public async Task SendFeedbackKeepsTheRecordsWhenNoServerAnswers()
+        {
+            new DbLogs().NewLogRecord(Thrown(new Exception("kept")), "K");
+            await SendFeedback("http://127.0.0.1:1");
+            Assert.Equal("kept", Stored().Single().MessageException);
         }
     }
 }

@@ -10,9 +10,9 @@ namespace Tests
         [Fact]
         public void OpensWithTheHostsTitleAndAccount()
         {
-            using (var ui = new UiThread(() => new LoginFrm { FrmTitle = "Sign in to Tool", UserEmail = "ann@example.com", UserPassword = "secret" }))
+            using (var ui = new Window(() => new LoginFrm { FrmTitle = "Sign in to Tool", UserEmail = "ann@example.com", UserPassword = "secret" }))
             {
-                ui.Run(() =>
+                Ui.Run(() =>
                 {
                     Assert.Equal("Sign in to Tool", ui.Form.Text);
                     Assert.Equal("ann@example.com", Ui.Find<TextBox>(ui.Form, "textBoxEmail").Text);
@@ -26,18 +26,18 @@ namespace Tests
         public async Task HelpMenuCopiesTheSupportAddressAndOpensTheChat()
         {
             var chat = Ui.ShellUrl("http://chat-link.example/fb-page-message");
-            using (var ui = new UiThread(() => new LoginFrm()))
+            using (var ui = new Window(() => new LoginFrm()))
             {
                 var menu = Ui.Field<ContextMenuStrip>(ui.Form, "contextMenuStripHelp");
-                ui.Run(() => Ui.Click(Ui.Find<Label>(ui.Form, "labelHelp")));
-                Assert.True(ui.Run(() => menu.Visible));
+                ui.Click("labelHelp");
+                Assert.True(Ui.Run(() => menu.Visible));
 
                 var message = Ui.Answer("Support Email", DialogResult.OK);
-                ui.Run(() => Ui.Field<ToolStripMenuItem>(ui.Form, "supportEmailToolStripMenuItem").PerformClick());
+                Ui.Run(() => Ui.Field<ToolStripMenuItem>(ui.Form, "supportEmailToolStripMenuItem").PerformClick());
                 Assert.StartsWith("Support Email: support@login-portal.example,", await message);
-                Assert.Equal("support@login-portal.example", ui.Run(() => Clipboard.GetText()));
+                Assert.Equal("support@login-portal.example", Ui.Run(() => Clipboard.GetText()));
 
-                ui.Run(() => Ui.Field<ToolStripMenuItem>(ui.Form, "directFBChatToolStripMenuItem").PerformClick());
+                Ui.Run(() => Ui.Field<ToolStripMenuItem>(ui.Form, "directFBChatToolStripMenuItem").PerformClick());
                 Ui.AssertStarted(chat);
             }
         }
@@ -47,12 +47,91 @@ namespace Tests
         {
             var portal = Ui.ShellUrl("https://login-portal.example");
             var register = Ui.ShellUrl("https://api.login-portal.example/register");
-            using (var ui = new UiThread(() => new LoginFrm()))
+            using (var ui = new Window(() => new LoginFrm()))
             {
-                ui.Run(() => Ui.Click(Ui.Find<PictureBox>(ui.Form, "pictureBox2")));
+                ui.Click("pictureBox2");
                 Ui.AssertStarted(portal);
-                ui.Run(() => Ui.Click(Ui.Find<Label>(ui.Form, "labelRegister")));
+                ui.Click("labelRegister");
                 Ui.AssertStarted(register);
+            }
+        }
+    }
+}
+
+namespace Tests
+{
+    public class SignInTests : IClassFixture<Portal>
+    {
+        private readonly Portal _portal;
+
+        public SignInTests(Portal portal) => _portal = portal;
+
+        private Window SignIn(string email, string password, double version = 1.0)
+        {
+            var ui = new Window(() => new LoginFrm { AuthServiceUrl = _portal.Url, CurrentVersion = version });
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(ui.Form, "textBoxEmail").Text = email;
+                Ui.Find<TextBox>(ui.Form, "textBoxPassword").Text = password;
+                Ui.Click(Ui.Find<Button>(ui.Form, "buttonLogin"));
+            });
+            return ui;
+        }
+
+        private static void AssertStaysOpenForAnotherTry(Window ui)
+        {
+            Assert.True(Ui.WaitFor(() => Ui.Run(() => Ui.Find<Button>(ui.Form, "buttonLogin").Enabled)));
+            Assert.False(((LoginFrm)ui.Form).Applogin);
+        }
+
+        [Fact]
+        public void KnownAccountSignsInAndTheDialogCloses()
+        {
+            using (var ui = SignIn("demo@example.com", "demo-pass"))
+            {
+                Assert.True(Ui.WaitFor(() => ui.Form.IsDisposed), "the dialog did not close");
+                var form = (LoginFrm)ui.Form;
+                Assert.True(form.Applogin);
+                Assert.Equal(42, form.UserId);
+                Assert.Equal(new[] { "demo-video-token", "demo-keyword-api-key", "demo-online-key", "demo-single-key", "demo-save-key", "demo-validation-key" },
+                    new[] { form.YtVidTokenKey, form.KeywordToolApiKey, form.EmVOnline, form.EmVSingle, form.EmVSave, form.Validationkey });
+            }
+        }
+
+        [Fact]
+        public async Task WrongPasswordIsDenied()
+        {
+            var denied = Ui.Answer("Application Error", DialogResult.OK);
+            using (var ui = SignIn("demo@example.com", "wrong"))
+            {
+                Assert.StartsWith("ACCESS DENIED", await denied);
+                AssertStaysOpenForAnotherTry(ui);
+            }
+        }
+
+        [Fact]
+        public async Task EmptyEmailIsAskedForWithoutARequest()
+        {
+            var requests = _portal.Lines.Length;
+            var asked = Ui.Answer("Login error", DialogResult.OK);
+            using (var ui = SignIn("", "demo-pass"))
+            {
+                Assert.Equal("Please enter your Email", await asked);
+                // The worker tries a second time when the first try fails, and asks again.
+                await Ui.Answer("Login error", DialogResult.OK);
+                AssertStaysOpenForAnotherTry(ui);
+                Assert.Equal(requests, _portal.Lines.Length);
+            }
+        }
+
+        [Fact]
+        public async Task OlderVersionIsAskedToUpdate()
+        {
+            var prompt = Ui.Answer("Update Required!", DialogResult.Cancel);
+            using (var ui = SignIn("demo@example.com", "demo-pass", 0.9))
+            {
+                Assert.Equal("Please Update The Software, a new version is released", await prompt);
+                AssertStaysOpenForAnotherTry(ui);
             }
         }
     }

@@ -18,23 +18,24 @@ namespace Tests
         [InlineData(typeof(SendFeedBack))]
         public void PanelOpensWithItsImages(Type panelType)
         {
-            using (var panel = (UserControl)Activator.CreateInstance(panelType))
+            using (var window = Window.Of(() => (Control)Activator.CreateInstance(panelType)))
             {
-                var pictured = panel.Controls.Cast<Control>().Where(c => c is ButtonBase || c is PictureBox).ToList();
+                var pictured = Ui.Run(() => window.Form.Controls[0].Controls.Cast<Control>().Where(c => c is ButtonBase || c is PictureBox).ToList());
                 Assert.NotEmpty(pictured);
-                Assert.All(pictured, c => Assert.NotNull(c is PictureBox p ? p.Image : ((ButtonBase)c).Image));
+                Assert.All(pictured, c => Assert.NotNull(Ui.Run(() => c is PictureBox p ? p.Image : ((ButtonBase)c).Image)));
             }
         }
 
         [Fact]
         public void AgreementShowsTheLicenceReadOnly()
         {
-            using (var panel = new agreement())
+            using (var window = Window.Of(() => new agreement()))
             {
-                var text = Ui.Find<RichTextBox>(panel, "richTextBox1");
-                Assert.True(text.ReadOnly);
-                Assert.StartsWith("LICENSE AGREEMENT", text.Text);
-                Assert.Contains("do not install or use this software", text.Text);
+                var text = window.Find<RichTextBox>("richTextBox1");
+                Assert.True(Ui.Run(() => text.ReadOnly));
+                var licence = Ui.Run(() => text.Text);
+                Assert.StartsWith("LICENSE AGREEMENT", licence);
+                Assert.Contains("do not install or use this software", licence);
             }
         }
 
@@ -50,9 +51,9 @@ namespace Tests
         public void LinkButtonHandsItsUrlToTheShell(Type panelType, string button, string url)
         {
             var mark = Ui.ShellUrl(url);
-            using (var panel = (UserControl)Activator.CreateInstance(panelType))
+            using (var window = Window.Of(() => (Control)Activator.CreateInstance(panelType)))
             {
-                Ui.Click(Ui.Find<Control>(panel, button));
+                window.Click(button);
             }
             Ui.AssertStarted(mark);
         }
@@ -60,9 +61,9 @@ namespace Tests
         [Fact]
         public void SupportShowsItsAddress()
         {
-            using (var panel = new SupportControl())
+            using (var window = Window.Of(() => new SupportControl()))
             {
-                Assert.Equal("support@vendor.example", Ui.Find<Label>(panel, "label18").Text);
+                Assert.Equal("support@vendor.example", Ui.Run(() => window.Find<Label>("label18").Text));
             }
         }
 
@@ -70,9 +71,9 @@ namespace Tests
         public void WatchTutorialHandsTheHostsLinkToTheShell()
         {
             var mark = Ui.ShellUrl("http://tutorial.example/host-set-link");
-            using (var panel = new WatchTutorial { TutorialLink = "http://tutorial.example/host-set-link" })
+            using (var window = Window.Of(() => new WatchTutorial { TutorialLink = "http://tutorial.example/host-set-link" }))
             {
-                Ui.Click(Ui.Find<Control>(panel, "radButtonTutorial"));
+                window.Click("radButtonTutorial");
             }
             Ui.AssertStarted(mark);
         }

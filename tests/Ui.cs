@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,39 +13,82 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>A form that runs its own message loop on a thread of its own, as a host's main window does.</summary>
-    public sealed class UiThread : IDisposable
+    /// <summary>A form shown on the UI thread, as a host shows its windows.</summary>
+    public sealed class Window : IDisposable
     {
-        public Form Form { get; private set; }
-        public readonly Thread Thread;
+        public readonly Form Form;
 
-        public UiThread(Func<Form> create)
-        {
-            var ready = new ManualResetEventSlim();
-            Thread = new Thread(() =>
-            {
-                Form = create();
-                Form.Shown += (s, e) => ready.Set();
-                Application.Run(Form);
-            });
-            Thread.SetApartmentState(ApartmentState.STA);
-            Thread.Start();
-            Assert.True(ready.Wait(20000), "the form did not open");
-        }
+        public Window(Func<Form> create) => Form = Ui.Run(() => { var form = create(); form.Show(); return form; });
 
-        public T Run<T>(Func<T> f) => (T)Form.Invoke(f);
+        public static Window Of(Func<Control> panel) => new Window(() => new Form { Controls = { panel() } });
 
-        public void Run(Action a) => Form.Invoke(a);
+        public T Find<T>(string name) where T : Control => Ui.Run(() => Ui.Find<T>(Form, name));
 
-        public void Dispose()
-        {
-            if (!Form.IsDisposed) Run(() => Form.Close());
-            Thread.Join(10000);
-        }
+        public void Click(string name) => Ui.Run(() => Ui.Click(Ui.Find<Control>(Form, name)));
+
+        public void Dispose() => Ui.Run(() => Form.Dispose());
     }
 
+    /// <summary>The portal stand-in (stubs/PortalStub) with its sample accounts, started on a free port of 127.0.0.1.</summary>
+    public sealed class Portal : IDisposable
+    {
+        public readonly string Url;
+        public readonly string LogsFile = Path.GetTempFileName();
+        private readonly Process _process;
+        private readonly List<string> _lines = new List<string>();
+
+        public Portal()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Url = "http://127.0.0.1:" + port;
+            var exe = new Uri(typeof(PortalStub.Program).Assembly.CodeBase).LocalPath;
+            var accounts = Path.Combine(Path.GetDirectoryName(exe), "accounts.json");
+            _process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {port} \"{accounts}\" \"{LogsFile}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            _process.OutputDataReceived += (s, e) => { lock (_lines) _lines.Add(e.Data); };
+            _process.BeginOutputReadLine();
+            Assert.True(Ui.WaitFor(() => Lines.Any(l => l?.StartsWith("listening") == true)), "the portal stand-in did not start: " + exe + (_process.HasExited ? " exit " + _process.ExitCode : ""));
+        }
+
+        public string[] Lines { get { lock (_lines) return _lines.ToArray(); } }
+
+        public void Dispose() => _process.Kill();
+    }
+
+    /// <summary>
+    /// Mono keeps one WinForms synchronization context for the whole process, bound to the thread
+    /// that created the first control: so every control of the tests is created on this one UI
+    /// thread, which runs a message loop for the whole run, as a host's main thread does.
+    /// </summary>
     public static class Ui
     {
+        public static readonly Thread Thread;
+        private static Form _main;
+
+        static Ui()
+        {
+            var ready = new ManualResetEventSlim();
+            Form main = null;
+            Thread = new Thread(() =>
+            {
+                main = new Form();
+                main.Shown += (s, e) => ready.Set();
+                Application.Run(main);
+            }) { IsBackground = true };
+            Thread.SetApartmentState(ApartmentState.STA);
+            Thread.Start();
+            ready.Wait();
+            _main = main;
+        }
+
+        public static T Run<T>(Func<T> f) => (T)_main.Invoke(f);
+
+        public static void Run(Action a) => _main.Invoke(a);
+
+        private static readonly HashSet<Form> Answered = new HashSet<Form>();
+
         /// <summary>Clicks a control as a user does: its Click event, on the calling thread.</summary>
         public static void Click(Control control)
         {
@@ -69,14 +114,19 @@ namespace Tests
         {
             for (var deadline = DateTime.Now.AddSeconds(30); DateTime.Now < deadline; Thread.Sleep(50))
             {
-                var form = OpenForms().FirstOrDefault(f => f.Visible && f.Text == title);
+                var form = OpenForms().FirstOrDefault(f => f.Visible && f.Text == title && !Answered.Contains(f));
                 if (form == null) continue;
-                return (string)form.Invoke(new Func<string>(() =>
+                Answered.Add(form);
+                var text = (string)form.Invoke(new Func<string>(() =>
                 {
                     before?.Invoke(form);
+                    // One more message after this one, so that a modal loop on an otherwise idle
+                    // thread wakes up and sees the result.
+                    form.BeginInvoke(new Action(() => { }));
                     form.DialogResult = result;
                     return form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string;
                 }));
+                return text;
             }
             throw new TimeoutException("no window titled " + title);
         });
@@ -101,10 +151,12 @@ namespace Tests
             return script + ".ran";
         }
 
-        public static void AssertStarted(string mark)
+        public static void AssertStarted(string mark) => Assert.True(WaitFor(() => File.Exists(mark)), "not started: " + mark);
+
+        public static bool WaitFor(Func<bool> condition)
         {
-            for (var i = 0; i < 100 && !File.Exists(mark); i++) Thread.Sleep(50);
-            Assert.True(File.Exists(mark), "not started: " + mark);
+            for (var i = 0; i < 200 && !condition(); i++) Thread.Sleep(50);
+            return condition();
         }
     }
 }

@@ -20,6 +20,9 @@ namespace norraren
         private PictureBox pictureBoxloading;
         private IContainer components = null;
 
+        // The logs server's base address; a host may point it elsewhere
+        public string LogsServerUrl = @"https://api.vendor.example";
+
         // Constructor for the class
         public SendFeedBack()
         {
@@ -98,7 +101,7 @@ namespace norraren
         }
 
         // A helper method to send log records to the server via HTTP POST
-        private static async Task<bool> SendLogsToServer(IReadOnlyCollection<LogRecord> logsToSend)
+        private async Task<bool> SendLogsToServer(IReadOnlyCollection<LogRecord> logsToSend)
         {
             // Returns true once SendAsync completes, without reading the response status. Any
             // exception becomes false, so the caller never sees network errors.
@@ -110,7 +113,7 @@ namespace norraren
 
                 // Create an HTTP client and set the server's address
                 var client = new HttpClient
-                { BaseAddress = new Uri(@"https://api.vendor.example") };
+                { BaseAddress = new Uri(LogsServerUrl) };
 
                 // Set up the HTTP POST request
                 var request = new HttpRequestMessage(

@@ -30,6 +30,7 @@ namespace OnlineLoginLib
         public string EmVSave = string.Empty;
         public string Validationkey = string.Empty;
         public string ApplicationUrl = "https://login-portal.example";
+        public string AuthServiceUrl = "https://api.login-portal.example";
         public double CurrentVersion = 1.0;
         public int AppId = 1;
         public int UserId = -1;
@@ -40,9 +41,9 @@ namespace OnlineLoginLib
             InitializeComponent();
         }
 
-        private static string AuthenticateUser(string email, string password, int appId, double currentVersion)
+        private string AuthenticateUser(string email, string password, int appId, double currentVersion)
         {
-            string getRequest = "https://api.login-portal.example/Auth/AuthUser?email=" + Uri.EscapeDataString(email ?? string.Empty) + "&hashedpass=" + Uri.EscapeDataString(password ?? string.Empty) + "&appid=" + appId + "&currentVersion=" + currentVersion;
+            string getRequest = AuthServiceUrl + "/Auth/AuthUser?email=" + Uri.EscapeDataString(email ?? string.Empty) + "&hashedpass=" + Uri.EscapeDataString(password ?? string.Empty) + "&appid=" + appId + "&currentVersion=" + currentVersion;
             try
             {
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(getRequest);
