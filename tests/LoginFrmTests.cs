@@ -66,9 +66,9 @@ namespace Tests
 
         public SignInTests(Portal portal) => _portal = portal;
 
-        private Window SignIn(string email, string password, double version = 1.0)
+        private Window SignIn(string email, string password, double version = 1.0, int app = 1)
         {
-            var ui = new Window(() => new LoginFrm { AuthServiceUrl = _portal.Url, CurrentVersion = version });
+            var ui = new Window(() => new LoginFrm { AuthServiceUrl = _portal.Url, CurrentVersion = version, AppId = app });
             Ui.Run(() =>
             {
                 Ui.Find<TextBox>(ui.Form, "textBoxEmail").Text = email;
@@ -131,6 +131,17 @@ namespace Tests
             using (var ui = SignIn("demo@example.com", "demo-pass", 0.9))
             {
                 Assert.Equal("Please Update The Software, a new version is released", await prompt);
+                AssertStaysOpenForAnotherTry(ui);
+            }
+        }
+    
+        [Fact]
+        public async Task AppWithKnownBugsIsNotStarted()
+        {
+            var bugs = Ui.Answer("Application Error", DialogResult.OK);
+            using (var ui = SignIn("demo@example.com", "demo-pass", app: 2))
+            {
+                Assert.StartsWith("The Application Contains Some Bugs", await bugs);
                 AssertStaysOpenForAnotherTry(ui);
             }
         }
