@@ -66,6 +66,7 @@ namespace Tests
     {
         public static readonly Thread Thread;
         private static Form _main;
+        private static readonly HashSet<Form> Answered = new HashSet<Form>();
 
         static Ui()
         {
@@ -86,8 +87,6 @@ namespace Tests
         public static T Run<T>(Func<T> f) => (T)_main.Invoke(f);
 
         public static void Run(Action a) => _main.Invoke(a);
-
-        private static readonly HashSet<Form> Answered = new HashSet<Form>();
 
         /// <summary>Clicks a control as a user does: its Click event, on the calling thread.</summary>
         public static void Click(Control control)
@@ -117,16 +116,12 @@ namespace Tests
                 var form = OpenForms().FirstOrDefault(f => f.Visible && f.Text == title && !Answered.Contains(f));
                 if (form == null) continue;
                 Answered.Add(form);
-                var text = (string)form.Invoke(new Func<string>(() =>
+                return (string)form.Invoke(new Func<string>(() =>
                 {
                     before?.Invoke(form);
-                    // One more message after this one, so that a modal loop on an otherwise idle
-                    // thread wakes up and sees the result.
-                    form.BeginInvoke(new Action(() => { }));
                     form.DialogResult = result;
                     return form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string;
                 }));
-                return text;
             }
             throw new TimeoutException("no window titled " + title);
         });
@@ -147,7 +142,7 @@ namespace Tests
             Directory.CreateDirectory(Path.GetDirectoryName(script));
             File.WriteAllText(script, "#!/bin/sh\ntouch \"$0.ran\"\n");
             File.Delete(script + ".ran");
-            System.Diagnostics.Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+            Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
             return script + ".ran";
         }
 
