@@ -26,7 +26,7 @@ namespace Tests
             var items = new[] { new ListViewDataItem(), new ListViewDataItem { Checked = true }, new ListViewDataItem() };
             using (var window = Window.Of(() => new RadListView { Name = "list" }))
             {
-                var list = Ui.Run(() => Ui.Find<RadListView>(window.Form, "list"));
+                var list = window.Find<RadListView>("list");
                 list.Items.AddRange(items);
                 Assert.True(list.InvokeRequired);
                 var all = _helpers.GetRadListViewItems(list);

@@ -25,13 +25,13 @@ namespace Tests
 
         public void Dispose() => Environment.CurrentDirectory = _oldDirectory;
 
-        internal static Exception Thrown(Exception e)
+        private static Exception Thrown(Exception e)
         {
             try { throw e; }
             catch (Exception caught) { return caught; }
         }
 
-        internal static List<LogRecord> Stored(string file = "_Log-data.db")
+        private static List<LogRecord> Stored(string file = "_Log-data.db")
         {
             using (var db = new LiteDatabase("Filename=" + file + ";Connection=shared"))
                 return db.GetCollection<LogRecord>("logs_data").FindAll().ToList();
@@ -93,7 +93,7 @@ namespace Tests
             {
                 new DbLogs().NewLogRecord(Thrown(new Exception("x")), "C");
                 Ui.Run(() => ((LogsControl)ui.Form.Controls[0]).RefreshLogSize());
-                Assert.Equal(SizeLabel(), Ui.Run(() => ui.Find<Label>("labelLogSize").Text));
+                Assert.Equal(SizeLabel(), Ui.Run(() => Ui.Find<Label>(ui.Form, "labelLogSize").Text));
                 Assert.NotEqual("0 KB", SizeLabel());
             }
         }

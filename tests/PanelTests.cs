@@ -63,7 +63,7 @@ namespace Tests
         {
             using (var window = Window.Of(() => new SupportControl()))
             {
-                Assert.Equal("support@vendor.example", Ui.Run(() => window.Find<Label>("label18").Text));
+                Assert.Equal("support@vendor.example", Ui.Run(() => Ui.Find<Label>(window.Form, "label18").Text));
             }
         }
 
