@@ -78,7 +78,7 @@ namespace Tests
                 ui.Click("radButtonClearlog");
                 await chosen;
 
-                var export = Directory.GetFiles(folder, "EmailExtractor_AppLog*.Email_Ex_log").Single();
+                var export = Directory.GetFiles(folder).Single();
                 Assert.Equal(new[] { "one", "two" }, Stored(export).Select(r => r.MessageException));
                 Assert.Empty(Stored());
                 Assert.Equal(SizeLabel(), Ui.Run(() => label.Text));
