@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using LiteDB;
@@ -74,6 +75,11 @@ namespace Tests
             {
                 var label = ui.Find<Label>("labelLogSize");
                 Assert.Equal("0 KB", Ui.Run(() => label.Text));
+                var cancelled = Ui.Answer("Browse For Folder", DialogResult.Cancel);
+                ui.Click("radButtonClearlog");
+                await cancelled;
+                Assert.Equal(2, Stored().Count);
+
                 var chosen = Ui.Answer("Browse For Folder", DialogResult.OK, form => Ui.Field<FolderBrowserDialog>(form, "owner").SelectedPath = folder);
                 ui.Click("radButtonClearlog");
                 await chosen;
@@ -98,14 +104,14 @@ namespace Tests
             }
         }
     
-        private static async Task SendFeedback(string server)
+        private static async Task SendFeedback(string server, string title = "Send Feedback", string message = "Thank You! Feedback Sent Successfully")
         {
             using (var ui = Window.Of(() => new SendFeedBack { LogsServerUrl = server }))
             {
                 var confirm = Ui.Answer("Thank you for Helping Us!", DialogResult.Yes);
                 ui.Click("buttonSend");
                 await confirm;
-                Assert.Equal("Thank You! Feedback Sent Successfully", await Ui.Answer("Send Feedback", DialogResult.OK));
+                Assert.Equal(message, await Ui.Answer(title, DialogResult.OK));
             }
         }
 
@@ -114,7 +120,7 @@ namespace Tests
         {
             var logs = new DbLogs { UserId = 5, AppId = 2 };
             logs.NewLogRecord(Thrown(new Exception("first", new Exception("cause"))), "F1");
-            logs.NewLogRecord(Thrown(new Exception("second & more")), "F2");
+            logs.NewLogRecord(Thrown(new Exception("second & more + 100%")), "F2");
             var stored = Stored();
             var before = File.ReadAllLines(_portal.LogsFile).Length;
 
@@ -127,11 +133,22 @@ namespace Tests
             Assert.Empty(Stored());
         }
 
-        [Fact]
-        public async Task SendFeedbackKeepsTheRecordsWhenNoServerAnswers()
+        /// <summary>No server on the port (status 0), or one that answers with an error status.</summary>
+        [Theory]
+        [InlineData(0)]
+        [InlineData(500)]
+        public async Task SendFeedbackKeepsTheRecordsAndShowsTheErrorWhenTheServerFails(int status)
         {
             new DbLogs().NewLogRecord(Thrown(new Exception("kept")), "K");
-            await SendFeedback("http://127.0.0.1:1");
+            var url = "http://127.0.0.1:" + Portal.FreePort();
+            var server = new HttpListener { Prefixes = { url + "/" } };
+            if (status != 0)
+            {
+                server.Start();
+                _ = server.GetContextAsync().ContinueWith(c => { c.Result.Response.StatusCode = status; c.Result.Response.Close(); });
+            }
+            await SendFeedback(url, "Send Feedback Error", "Error Contacting Logs Server");
+            server.Close();
             Assert.Equal("kept", Stored().Single().MessageException);
         }
     }

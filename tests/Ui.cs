@@ -39,10 +39,7 @@ namespace Tests
 
         public Portal()
         {
-            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = FreePort();
             Url = "http://127.0.0.1:" + port;
             var exe = new Uri(typeof(PortalStub.Program).Assembly.CodeBase).LocalPath;
             var accounts = Path.Combine(Path.GetDirectoryName(exe), "accounts.json");
@@ -53,6 +50,15 @@ namespace Tests
         }
 
         public string[] Lines { get { lock (_lines) return _lines.ToArray(); } }
+
+        public static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
 
         public void Dispose() => _process.Kill();
     }

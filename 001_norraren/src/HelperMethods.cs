@@ -36,14 +36,18 @@ public class HelperMethods
 
 	public void InvokeIfRequired(dynamic control, MethodInvoker action, Control parentControl = null)
 	{
+		// Marks that the action has begun, so the fallback below never runs it a second time.
+		bool started = false;
+		MethodInvoker run = action;
+		action = delegate { started = true; run(); };
 		try
 		{
 			if (HasMethod(control) == true)
 			{
 				if (control.InvokeRequired)
 				{
-					// A failure here, or inside the action itself, falls to the catch below. In
-					// that case the action can run a second time.
+					// A failure here falls to the catch below; one inside the action itself is
+					// passed on to the caller.
 					control.Invoke(action);
 				}
 				else
@@ -65,6 +69,10 @@ public class HelperMethods
 		}
 		catch
 		{
+			if (started)
+			{
+				throw;
+			}
 			try
 			{
 				if (parentControl != null && parentControl.InvokeRequired)

@@ -34,13 +34,14 @@ public class LogsControl : UserControl
 			FolderBrowserDialog fbd = new FolderBrowserDialog();
 			if (fbd.ShowDialog() == DialogResult.OK)
 			{
-				// The file name joins day, hour and minute without padding. For example, day 5 at
-				// 9:07 gives "597". A same-named export is overwritten.
-				File.Copy("_Log-data.db", fbd.SelectedPath + "\\EmailExtractor_AppLog" + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + ".Email_Ex_log", overwrite: true);
+				// The file name joins day, hour and minute, two digits each. For example, day 5 at
+				// 9:07 gives "050907". A same-named export is overwritten.
+				File.Copy("_Log-data.db", fbd.SelectedPath + "\\EmailExtractor_AppLog" + DateTime.Now.ToString("ddHHmm") + ".Email_Ex_log", overwrite: true);
+				using LiteDatabase lgs = new LiteDatabase("Filename=_Log-data.db;Connection=shared");
+				// The copy runs first, so the exported file still holds the records; a cancelled
+				// dialog drops nothing.
+				lgs.DropCollection("logs_data");
 			}
-			LiteDatabase lgs = new LiteDatabase("Filename=_Log-data.db;Connection=shared");
-			// The copy runs first, so the exported file still holds the records.
-			lgs.DropCollection("logs_data");
 			GetLogSize();
 		}
 		catch

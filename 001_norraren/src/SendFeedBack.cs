@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -52,7 +53,7 @@ namespace norraren
                     buttonSend.Enabled = false;
 
                     // Connect to the local database containing the log records
-                    var data = new LiteDatabase(@"Filename=_Log-data.db;Connection=shared");
+                    using var data = new LiteDatabase(@"Filename=_Log-data.db;Connection=shared");
                     // The relative file name resolves against the process's current directory, not
                     // the executable's folder.
                     var servers = data.GetCollection<LogRecord>("logs_data");
@@ -71,6 +72,11 @@ namespace norraren
                             // Records are dropped only when the send reported success; otherwise
                             // they stay for the next attempt.
                             data.DropCollection("logs_data");
+                        }
+                        else
+                        {
+                            // The catch below tells the user that the logs server was not reached.
+                            throw new HttpRequestException("The logs server did not take the records");
                         }
                     }
                     // Make pictureBoxloading invisible and enable buttonSend
@@ -103,8 +109,8 @@ namespace norraren
         // A helper method to send log records to the server via HTTP POST
         private async Task<bool> SendLogsToServer(IReadOnlyCollection<LogRecord> logsToSend)
         {
-            // Returns true once SendAsync completes, without reading the response status. Any
-            // exception becomes false, so the caller never sees network errors.
+            // Returns true only when the server answers with a success status. Any exception
+            // becomes false, which the caller shows as an error.
             try
             {
                 // Serialize the log records to JSON
@@ -112,29 +118,26 @@ namespace norraren
                 var myContent = jss.Serialize(logsToSend);
 
                 // Create an HTTP client and set the server's address
-                var client = new HttpClient
+                using var client = new HttpClient
                 { BaseAddress = new Uri(LogsServerUrl) };
 
                 // Set up the HTTP POST request
-                var request = new HttpRequestMessage(
+                using var request = new HttpRequestMessage(
                     HttpMethod.Post,
                     @"/logs/Savelogs");
 
                 // Set up the request content with the serialized log records
-                var requestContent = @"logsList=" + myContent;
+                var requestContent = @"logsList=" + WebUtility.UrlEncode(myContent);
 
-                // The body is one form field, logsList, holding the JSON array, e.g.
+                // The body is one form field, logsList, holding the URL-encoded JSON array, e.g.
                 // logsList=[{...},{...}].
                 request.Content = new StringContent(requestContent, Encoding.UTF8, "application/x-www-form-urlencoded");
 
                 // Send the request
-                await client.SendAsync(request);
+                using var response = await client.SendAsync(request);
 
-                // Clean up
-                client.Dispose();
-
-                // Return true to indicate successful log delivery
-                return true;
+                // Return true when the server took the logs
+                return response.IsSuccessStatusCode;
             }
             catch (Exception)
             {

@@ -61,11 +61,11 @@ namespace PortalStub
             return answer.ToString();
         }
 
-        /// <summary>Takes "logsList=[...]" as SendFeedBack sends it (the JSON is not URL-encoded) and appends each record as a line.</summary>
+        /// <summary>Takes "logsList=[...]" as SendFeedBack sends it (the JSON URL-encoded, as a form field) and appends each record as a line.</summary>
         private static string SaveLogs(string body, string logsFile)
         {
             const string field = "logsList=";
-            var records = JArray.Parse(body.StartsWith(field) ? body.Substring(field.Length) : body);
+            var records = JArray.Parse(WebUtility.UrlDecode(body.StartsWith(field) ? body.Substring(field.Length) : body));
             File.AppendAllLines(logsFile, records.Select(r => r.ToString(Newtonsoft.Json.Formatting.None)));
             Console.WriteLine("received " + records.Count + " log records");
             return "OK";
