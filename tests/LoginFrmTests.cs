@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using OnlineLoginLib;
@@ -66,9 +67,9 @@ namespace Tests
 
         public SignInTests(Portal portal) => _portal = portal;
 
-        private Window SignIn(string email, string password, double version = 1.0, int app = 1)
+        private Window SignIn(string email, string password, double version = 1.0, int app = 1, string server = null)
         {
-            var ui = new Window(() => new LoginFrm { AuthServiceUrl = _portal.Url, CurrentVersion = version, AppId = app });
+            var ui = new Window(() => new LoginFrm { AuthServiceUrl = server ?? _portal.Url, CurrentVersion = version, AppId = app });
             Ui.Run(() =>
             {
                 Ui.Find<TextBox>(ui.Form, "textBoxEmail").Text = email;
@@ -84,17 +85,26 @@ namespace Tests
             Assert.False(((LoginFrm)ui.Form).Applogin);
         }
 
-        [Fact]
-        public void KnownAccountSignsInAndTheDialogCloses()
+        /// <summary>The version reaches the portal as it reads it, whatever the host's number format.</summary>
+        [Theory]
+        [InlineData("en-US", 1.0)]
+        [InlineData("de-DE", 1.5)]
+        public void KnownAccountSignsInAndTheDialogCloses(string culture, double version)
         {
-            using (var ui = SignIn("demo@example.com", "demo-pass"))
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(culture);
+            try
             {
+                using var ui = SignIn("demo@example.com", "demo-pass", version);
                 Assert.True(Ui.WaitFor(() => ui.Form.IsDisposed), "the dialog did not close");
                 var form = (LoginFrm)ui.Form;
                 Assert.True(form.Applogin);
                 Assert.Equal(42, form.UserId);
                 Assert.Equal(new[] { "demo-video-token", "demo-keyword-api-key", "demo-online-key", "demo-single-key", "demo-save-key", "demo-validation-key" },
                     new[] { form.YtVidTokenKey, form.KeywordToolApiKey, form.EmVOnline, form.EmVSingle, form.EmVSave, form.Validationkey });
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
             }
         }
 
@@ -117,10 +127,20 @@ namespace Tests
             using (var ui = SignIn("", "demo-pass"))
             {
                 Assert.Equal("Please enter your Email", await asked);
-                // The worker tries a second time when the first try fails, and asks again.
-                await Ui.Answer("Login error", DialogResult.OK);
+                // Asked once: a second prompt would keep the worker, and the Login button, waiting.
                 AssertStaysOpenForAnotherTry(ui);
                 Assert.Equal(requests, _portal.Lines.Length);
+            }
+        }
+
+        [Fact]
+        public async Task UnreachableServiceIsReported()
+        {
+            var error = Ui.Answer("Application Error", DialogResult.OK);
+            using (var ui = SignIn("demo@example.com", "demo-pass", server: "http://127.0.0.1:" + Portal.FreePort()))
+            {
+                Assert.StartsWith("Error communicating with the server", await error);
+                AssertStaysOpenForAnotherTry(ui);
             }
         }
 

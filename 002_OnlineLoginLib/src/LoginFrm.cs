@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -43,7 +44,7 @@ namespace OnlineLoginLib
 
         private string AuthenticateUser(string email, string password, int appId, double currentVersion)
         {
-            string getRequest = AuthServiceUrl + "/Auth/AuthUser?email=" + Uri.EscapeDataString(email ?? string.Empty) + "&hashedpass=" + Uri.EscapeDataString(password ?? string.Empty) + "&appid=" + appId + "&currentVersion=" + currentVersion;
+            string getRequest = AuthServiceUrl + "/Auth/AuthUser?email=" + Uri.EscapeDataString(email ?? string.Empty) + "&hashedpass=" + Uri.EscapeDataString(password ?? string.Empty) + "&appid=" + appId + "&currentVersion=" + currentVersion.ToString(CultureInfo.InvariantCulture);
             try
             {
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(getRequest);
@@ -70,6 +71,10 @@ namespace OnlineLoginLib
         }
         public void InvokeIfRequired(dynamic control, MethodInvoker action, Control parentControl = null)
         {
+            // Marks that the action has begun, so the fallback below never runs it a second time.
+            var started = false;
+            var run = action;
+            action = delegate { started = true; run(); };
             try
             {
                 var have = HasMethod(control);
@@ -100,6 +105,8 @@ namespace OnlineLoginLib
             }
             catch
             {
+                if (started)
+                    throw;
                 try
                 {
                     if (parentControl != null)
@@ -177,7 +184,7 @@ namespace OnlineLoginLib
                 {
                     MessageBox.Show(@"Please enter your Email", @"Login error", MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
-                    return false;
+                    return true;
                 }
 
                 InvokeIfRequired(progressBarStart, delegate { progressBarStart.Increment(2); });
@@ -255,7 +262,9 @@ namespace OnlineLoginLib
 
                 _helpers.InvokeIfRequired(progressBarStart, delegate { progressBarStart.Value = 1; }, null);
 
-                TryLogin();
+                // A second failed try, such as no answer from the service, is shown by the catch below.
+                if (!TryLogin())
+                    throw new WebException("No answer from the sign-in service");
             }
             catch
             {
