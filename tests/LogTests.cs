@@ -103,7 +103,7 @@ namespace Tests
                 Assert.NotEqual("0 KB", SizeLabel());
             }
         }
-    
+
         private static async Task SendFeedback(string server, string title = "Send Feedback", string message = "Thank You! Feedback Sent Successfully")
         {
             using (var ui = Window.Of(() => new SendFeedBack { LogsServerUrl = server }))

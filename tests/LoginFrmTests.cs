@@ -57,10 +57,7 @@ namespace Tests
             }
         }
     }
-}
 
-namespace Tests
-{
     public class SignInTests : IClassFixture<Portal>
     {
         private readonly Portal _portal;
@@ -154,7 +151,7 @@ namespace Tests
                 AssertStaysOpenForAnotherTry(ui);
             }
         }
-    
+
         [Fact]
         public async Task AppWithKnownBugsIsNotStarted()
         {
