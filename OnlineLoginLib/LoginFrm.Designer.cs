@@ -140,7 +140,7 @@ namespace OnlineLoginLib
             this.labelHelp.Size = new System.Drawing.Size(69, 13);
             this.labelHelp.TabIndex = 48;
             this.labelHelp.Text = "Need Help?";
-            this.labelHelp.Click += new System.EventHandler(this.Label7_Click);
+            this.labelHelp.Click += new System.EventHandler(this.LabelHelp_Click);
             // 
             // contextMenuStripHelp
             // 

@@ -290,12 +290,12 @@ namespace OnlineLoginLib
             }
 
         }
-        private void Label7_Click(object sender, EventArgs e)
+        private void LabelHelp_Click(object sender, EventArgs e)
         {
-            var btn = (Label)sender;
+            var label = (Label)sender;
 
-            var p = new Point(0, btn.Height);
-            p = btn.PointToScreen(p);
+            var p = new Point(0, label.Height);
+            p = label.PointToScreen(p);
 
             contextMenuStripHelp.Show(p);
         }

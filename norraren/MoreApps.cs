@@ -12,14 +12,14 @@ public class MoreApps : UserControl
 {
 	private IContainer components = null;
 
-	private Telerik.WinControls.UI.RadButton radButtonDeleteData;
+	private Telerik.WinControls.UI.RadButton radButtonMoreApps;
 
 	public MoreApps()
 	{
 		InitializeComponent();
 	}
 
-	private void RadButtonDeleteData_Click(object sender, EventArgs e)
+	private void RadButtonMoreApps_Click(object sender, EventArgs e)
 	{
 		// The URL is started through the shell, so the system browser handles it.
 		System.Diagnostics.Process.Start("https://vendor.example/");
@@ -44,24 +44,24 @@ public class MoreApps : UserControl
 	/// </summary>
 	private void InitializeComponent()
 	{
-		radButtonDeleteData = new Telerik.WinControls.UI.RadButton();
-		((System.ComponentModel.ISupportInitialize)radButtonDeleteData).BeginInit();
+		radButtonMoreApps = new Telerik.WinControls.UI.RadButton();
+		((System.ComponentModel.ISupportInitialize)radButtonMoreApps).BeginInit();
 		SuspendLayout();
-		radButtonDeleteData.Image = Resources.iconfinder_icon_129_cloud_download_314711;
-		radButtonDeleteData.Location = new System.Drawing.Point(3, 3);
-		radButtonDeleteData.Name = "radButtonDeleteData";
-		radButtonDeleteData.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-		radButtonDeleteData.Size = new System.Drawing.Size(187, 44);
-		radButtonDeleteData.TabIndex = 60;
-		radButtonDeleteData.Text = "    More Free Downloads?";
-		radButtonDeleteData.Click += new System.EventHandler(RadButtonDeleteData_Click);
+		radButtonMoreApps.Image = Resources.iconfinder_icon_129_cloud_download_314711;
+		radButtonMoreApps.Location = new System.Drawing.Point(3, 3);
+		radButtonMoreApps.Name = "radButtonMoreApps";
+		radButtonMoreApps.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
+		radButtonMoreApps.Size = new System.Drawing.Size(187, 44);
+		radButtonMoreApps.TabIndex = 60;
+		radButtonMoreApps.Text = "    More Free Downloads?";
+		radButtonMoreApps.Click += new System.EventHandler(RadButtonMoreApps_Click);
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		BackColor = System.Drawing.Color.Transparent;
-		base.Controls.Add(radButtonDeleteData);
+		base.Controls.Add(radButtonMoreApps);
 		base.Name = "MoreApps";
 		base.Size = new System.Drawing.Size(194, 51);
-		((System.ComponentModel.ISupportInitialize)radButtonDeleteData).EndInit();
+		((System.ComponentModel.ISupportInitialize)radButtonMoreApps).EndInit();
 		ResumeLayout(false);
 	}
 }

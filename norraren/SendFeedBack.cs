@@ -56,10 +56,10 @@ namespace norraren
                     using var data = new LiteDatabase(@"Filename=_Log-data.db;Connection=shared");
                     // The relative file name resolves against the process's current directory, not
                     // the executable's folder.
-                    var servers = data.GetCollection<LogRecord>("logs_data");
+                    var logs = data.GetCollection<LogRecord>("logs_data");
 
                     // Get all log records from the database
-                    var allRecords = servers.FindAll();
+                    var allRecords = logs.FindAll();
                     // Materialized once so Any and ToList below do not each re-run the query.
                     var logRecords = allRecords as LogRecord[] ?? allRecords.ToArray();
                     

@@ -27,7 +27,7 @@ namespace norraren
         /// Tab order runs Facebook (76), YouTube, Twitter, LinkedIn, Instagram, Reddit (81), not
         /// the visual order.
         /// </summary>
-        private RadButton BtnFaceboookPage;
+        private RadButton BtnFacebookPage;
         private RadButton BtnYoutube;
         private IContainer components = null;
 
@@ -45,8 +45,8 @@ namespace norraren
             Process.Start("http://links.vendor.example/software-youtube");
         }
 
-        // Event handler for the BtnFaceboookPage click
-        private void BtnFaceboookPage_Click(object sender, System.EventArgs e)
+        // Event handler for the BtnFacebookPage click
+        private void BtnFacebookPage_Click(object sender, System.EventArgs e)
         {
             // Start the Process to open the Facebook link
             Process.Start("http://links.vendor.example/software-facebook");
@@ -99,13 +99,13 @@ namespace norraren
             this.BtnInstagram = new RadButton();
             this.BtnLinkedIn = new RadButton();
             this.BtnTwitter = new RadButton();
-            this.BtnFaceboookPage = new RadButton();
+            this.BtnFacebookPage = new RadButton();
             this.BtnYoutube = new RadButton();
             ((ISupportInitialize)this.BtnReddit).BeginInit();
             ((ISupportInitialize)this.BtnInstagram).BeginInit();
             ((ISupportInitialize)this.BtnLinkedIn).BeginInit();
             ((ISupportInitialize)this.BtnTwitter).BeginInit();
-            ((ISupportInitialize)this.BtnFaceboookPage).BeginInit();
+            ((ISupportInitialize)this.BtnFacebookPage).BeginInit();
             ((ISupportInitialize)this.BtnYoutube).BeginInit();
             this.SuspendLayout();
             // 
@@ -167,17 +167,17 @@ namespace norraren
             this.BtnTwitter.TabIndex = 78;
             this.BtnTwitter.Click += new System.EventHandler(this.BtnTwitter_Click);
             // 
-            // BtnFaceboookPage
+            // BtnFacebookPage
             // 
-            this.BtnFaceboookPage.Cursor = Cursors.Hand;
-            this.BtnFaceboookPage.Image = Properties.Resources.iconfinder_facebook_circle_color_107175;
-            this.BtnFaceboookPage.ImageAlignment = ContentAlignment.MiddleCenter;
-            this.BtnFaceboookPage.Location = new Point(99, 38);
-            this.BtnFaceboookPage.Name = "BtnFaceboookPage";
-            this.BtnFaceboookPage.Padding = new Padding(5);
-            this.BtnFaceboookPage.Size = new Size(63, 59);
-            this.BtnFaceboookPage.TabIndex = 76;
-            this.BtnFaceboookPage.Click += new System.EventHandler(this.BtnFaceboookPage_Click);
+            this.BtnFacebookPage.Cursor = Cursors.Hand;
+            this.BtnFacebookPage.Image = Properties.Resources.iconfinder_facebook_circle_color_107175;
+            this.BtnFacebookPage.ImageAlignment = ContentAlignment.MiddleCenter;
+            this.BtnFacebookPage.Location = new Point(99, 38);
+            this.BtnFacebookPage.Name = "BtnFacebookPage";
+            this.BtnFacebookPage.Padding = new Padding(5);
+            this.BtnFacebookPage.Size = new Size(63, 59);
+            this.BtnFacebookPage.TabIndex = 76;
+            this.BtnFacebookPage.Click += new System.EventHandler(this.BtnFacebookPage_Click);
             // 
             // BtnYoutube
             // 
@@ -201,7 +201,7 @@ namespace norraren
             this.Controls.Add(this.BtnInstagram);
             this.Controls.Add(this.BtnLinkedIn);
             this.Controls.Add(this.BtnTwitter);
-            this.Controls.Add(this.BtnFaceboookPage);
+            this.Controls.Add(this.BtnFacebookPage);
             this.Controls.Add(this.BtnYoutube);
             this.Name = "SocialLinksControl";
             this.Size = new Size(254, 176);
@@ -209,7 +209,7 @@ namespace norraren
             ((ISupportInitialize)this.BtnInstagram).EndInit();
             ((ISupportInitialize)this.BtnLinkedIn).EndInit();
             ((ISupportInitialize)this.BtnTwitter).EndInit();
-            ((ISupportInitialize)this.BtnFaceboookPage).EndInit();
+            ((ISupportInitialize)this.BtnFacebookPage).EndInit();
             ((ISupportInitialize)this.BtnYoutube).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -43,7 +43,7 @@ namespace Tests
         [InlineData(typeof(AcademyJoin), "radButtonJoinAcademy", "http://academy.example/software-join-academy")]
         [InlineData(typeof(SupportControl), "radButtonConnectFacebookInbox", "http://links.vendor.example/software-fb-chat")]
         [InlineData(typeof(SocialLinksControl), "BtnYoutube", "http://links.vendor.example/software-youtube")]
-        [InlineData(typeof(SocialLinksControl), "BtnFaceboookPage", "http://links.vendor.example/software-facebook")]
+        [InlineData(typeof(SocialLinksControl), "BtnFacebookPage", "http://links.vendor.example/software-facebook")]
         [InlineData(typeof(SocialLinksControl), "BtnTwitter", "http://links.vendor.example/software-twitter")]
         [InlineData(typeof(SocialLinksControl), "BtnLinkedIn", "http://links.vendor.example/software-linkedin")]
         [InlineData(typeof(SocialLinksControl), "BtnInstagram", "http://links.vendor.example/software-Instagram")]
