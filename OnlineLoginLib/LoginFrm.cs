@@ -58,8 +58,7 @@ namespace OnlineLoginLib
                     {
                         using (var reader = new StreamReader(stream ?? throw new InvalidOperationException()))
                         {
-                            var result = reader.ReadToEnd();
-                            return result;
+                            return reader.ReadToEnd();
                         }
                     }
                 }
@@ -77,9 +76,7 @@ namespace OnlineLoginLib
             action = delegate { started = true; run(); };
             try
             {
-                var have = HasMethod(control);
-
-                if (have)
+                if (HasMethod(control))
                 {
                     if (control.InvokeRequired)
                     {

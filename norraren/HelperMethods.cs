@@ -42,7 +42,7 @@ public class HelperMethods
 		action = delegate { started = true; run(); };
 		try
 		{
-			if (HasMethod(control) == true)
+			if (HasMethod(control))
 			{
 				if (control.InvokeRequired)
 				{

@@ -58,15 +58,13 @@ namespace norraren
                     // the executable's folder.
                     var logs = data.GetCollection<LogRecord>("logs_data");
 
-                    // Get all log records from the database
-                    var allRecords = logs.FindAll();
-                    // Materialized once so Any and ToList below do not each re-run the query.
-                    var logRecords = allRecords as LogRecord[] ?? allRecords.ToArray();
+                    // Get all log records from the database, read once so Any below does not re-run the query
+                    var logRecords = logs.FindAll().ToArray();
                     
                     // If there are log records, send them to the server and delete them from the database
                     if (logRecords.Any())
                     {
-                        var sent = await SendLogsToServer(logRecords.ToList());
+                        var sent = await SendLogsToServer(logRecords);
                         if (sent)
                         {
                             // Records are dropped only when the send reported success; otherwise
