@@ -70,73 +70,7 @@ namespace OnlineLoginLib
         }
         public void InvokeIfRequired(dynamic control, MethodInvoker action, Control parentControl = null)
         {
-            // Marks that the action has begun, so the fallback below never runs it a second time.
-            var started = false;
-            var run = action;
-            action = delegate { started = true; run(); };
-            try
-            {
-                if (HasMethod(control))
-                {
-                    if (control.InvokeRequired)
-                    {
-                        control.Invoke(action);
-                    }
-                    else
-                    {
-                        action();
-                    }
-                }
-                else
-                {
-                    if (parentControl != null)
-                    {
-                        if (parentControl.InvokeRequired)
-                            parentControl.Invoke(action);
-                        else
-                            action();
-                    }
-                    else
-                        action();
-                }
-            }
-            catch
-            {
-                if (started)
-                    throw;
-                try
-                {
-                    if (parentControl != null)
-                    {
-                        if (parentControl.InvokeRequired)
-                            parentControl.Invoke(action);
-                        else
-                            action();
-                    }
-                    else
-                        action();
-                }
-                catch
-                {
-                    // Punt
-                }
-            }
-        }
-        private static bool HasMethod(object objectToCheck)
-        {
-            try
-            {
-                Type type = objectToCheck.GetType();
-
-                if (type.GetProperty("InvokeRequired") != null)
-                    return true;
-
-                return false;
-            }
-            catch (Exception)
-            {
-                return true;
-            }
+            _helpers.InvokeIfRequired(control, action, parentControl);
         }
         private void LoginFrm_Load(object sender, EventArgs e)
         {
